@@ -1,3 +1,4 @@
+using System.IO;
 using System.Xml;
 using Altova.Types;
 using Xunit;
@@ -120,5 +121,24 @@ public class RulesTests
 
         foreach (XmlElement element in doc.SelectNodes("//*"))
             Assert.True(element.Prefix == "", element.LocalName);
+    }
+
+    [Fact]
+    public void TheRulesCommandPrintsVariablesAndRules()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, Document);
+        StringWriter output = new StringWriter();
+        Assert.Equal(0, Rules.Print(file, output));
+        Assert.Equal(
+            "variable health: type 1, value 100\n" +
+            "rule Flee: priority 2, condition relational\n  action: certainty 0.75, calls Run(speed=2.5)\n" +
+            "rule Rest: priority 1, condition logical\n  action: certainty 1\n",
+            output.ToString().Replace("\r\n", "\n"));
+
+        File.WriteAllText(file, "<Other/>");
+        Assert.Equal(1, Rules.Print(file, output));
+        File.Delete(file);
+        Assert.Equal(1, Rules.Print(file, output));
     }
 }
