@@ -21,6 +21,15 @@ public abstract class GameTest : IDisposable
 
     protected static T One<T>(string name) where T : Component => Game.Find<T>(name);
 
+    // Stops the spawner and removes the enemies, for jobs that take longer than the player would live.
+    protected static void NoEnemies()
+    {
+        One<SpawnEnemies>("Spawner").gameObject.SetActive(false);
+        foreach (EnemyHealth enemy in Game.Active<EnemyHealth>())
+            UnityEngine.Object.Destroy(enemy.gameObject);
+        Game.Step();
+    }
+
     public void Dispose()
     {
         Directory.Delete(DataPath, true);
