@@ -1,6 +1,6 @@
 /*
- * Attack state. Entering clears any stale completion trigger and caches the tracker. Leaving stops
- * its coroutines and drops the references.
+ * Attack state. Entering clears any stale completion trigger, caches the tracker and starts turning
+ * toward the target. Leaving stops its coroutines and drops the references.
  */
 using UnityEngine;
 
@@ -18,6 +18,7 @@ public class FSMAttack : FSMbase
         ResetActionComplete();
 
         _tracker = GetComponent<EnemyTracker>();
+        StartCoroutine(ShootRoutine());
     }
 
     /// <summary>
