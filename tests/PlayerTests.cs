@@ -145,6 +145,8 @@ public class PlayerTests : GameTest
 
         Run("key R");
         Assert.Equal(58, Player.Ammo);
+        Run("hold Fire1", "wait 5", "release Fire1", "wait 2.1");
+        Assert.Equal(60, Player.Ammo);
 
         Run("wait 30");
         Assert.False(Player.Gun2.activeSelf);
