@@ -255,11 +255,8 @@ namespace UnityEngine
 
     public class AudioSource : Component
     {
-        public bool isPlaying { get; private set; }
-
         public void Play()
         {
-            isPlaying = true;
         }
     }
 
