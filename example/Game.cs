@@ -65,6 +65,7 @@ public class Game
         if (words.Length == 0)
             return "";
         string rest = string.Join(" ", words.Skip(1));
+        string axis = string.Join(" ", words.Skip(1).SkipLast(1));
         switch (words[0])
         {
             case "key" when words.Length == 2 && Enum.TryParse(words[1], out KeyCode key) && Enum.IsDefined(key):
@@ -78,20 +79,20 @@ public class Game
                 return "";
             case "hold" or "release":
                 return "unknown button " + rest + "\n";
-            case "axis" when words.Length >= 3 && Axes.Contains(string.Join(" ", words.Skip(1).SkipLast(1))) && float.TryParse(words[^1], NumberStyles.Float, CultureInfo.InvariantCulture, out float value):
-                Input.SetAxis(string.Join(" ", words.Skip(1).SkipLast(1)), value);
+            case "axis" when words.Length >= 3 && Axes.Contains(axis) && float.TryParse(words[^1], NumberStyles.Float, CultureInfo.InvariantCulture, out float value):
+                Input.SetAxis(axis, value);
                 return "";
             case "wait" when words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds) && seconds >= 0:
                 Wait(seconds);
                 return "";
-            case "click" when Find<Button>(rest) != null:
-                Find<Button>(rest).onClick();
+            case "click" when Find<Button>(rest) is Button button:
+                button.onClick();
                 Step();
                 return "";
             case "click":
                 return "no button " + rest + " on screen\n";
-            case "slide" when words.Length == 3 && Find<Slider>(words[1]) != null && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float v):
-                Find<Slider>(words[1]).value = v;
+            case "slide" when words.Length == 3 && Find<Slider>(words[1]) is Slider slider && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float v):
+                slider.value = v;
                 Step();
                 return "";
             case "slide":
