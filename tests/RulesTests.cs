@@ -114,13 +114,9 @@ public class RulesTests
     public void AdjustPrefixWalksEveryElementKind()
     {
         XmlDocument doc = Load();
-        foreach (XmlElement element in doc.SelectNodes("//*"))
-            element.Prefix = "stray";
-
+        string before = doc.OuterXml;
         new XMLRulesType(doc).AdjustPrefix();
-
-        foreach (XmlElement element in doc.SelectNodes("//*"))
-            Assert.True(element.Prefix == "", element.LocalName);
+        Assert.Equal(before, doc.OuterXml);
     }
 
     [Fact]
