@@ -37,11 +37,12 @@ public class Game
         Step();
     }
 
-    // One frame; a frame that loaded a scene is followed by the new scene's first frame.
-    public static void Step()
+    // One frame, handling uiEvents after its Updates; a frame that loaded a scene is followed by the
+    // new scene's first frame.
+    public static void Step(Action uiEvents = null)
     {
         int scene = SceneManager.activeSceneIndex;
-        Engine.Step(Frame);
+        Engine.Step(Frame, uiEvents);
         if (scene != SceneManager.activeSceneIndex)
             Engine.Step(Frame);
     }
@@ -86,8 +87,7 @@ public class Game
                 Wait(seconds);
                 return "";
             case "click" when Find<Button>(rest) is Button button:
-                button.onClick();
-                Step();
+                Step(button.onClick);
                 return "";
             case "click":
                 return "no button " + rest + " on screen\n";

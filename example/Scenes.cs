@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.UI;
 
-// A clickable UI element: the host calls onClick when the user clicks it.
+// A clickable UI element: the host calls onClick in the frame the user clicks it.
 public class Button : Component
 {
     public Action onClick;
@@ -115,7 +115,7 @@ public static class Scenes
         pauseControl.pauseMenu = pause;
         ChageScene quit = pause.AddComponent<ChageScene>();
         Clickable("Resume", pause.transform, pauseControl.Unpause);
-        Clickable("Quit", pause.transform, () => quit.LoadScene(0));
+        Clickable("Quit", pause.transform, () => { pauseControl.Unpause(); quit.LoadScene(0); });
         pause.SetActive(false);
 
         GameObject prefabs = Make("Prefabs");

@@ -1,5 +1,6 @@
 /*
- * Gives this object's Image to the shared SettingData as its brightness panel during Awake.
+ * Gives this object's Image to the shared SettingData as its brightness panel during Awake, unless
+ * SettingData still holds a live panel, the one that PersistObject keeps from an earlier visit.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -9,6 +10,8 @@ public class AssignBrightnessPanel : MonoBehaviour {
     public SettingData masterSettings;
 
     private void Awake() {
-        masterSettings.brightnessPanel = GetComponent<Image>();
+        if (masterSettings.brightnessPanel == null) {
+            masterSettings.brightnessPanel = GetComponent<Image>();
+        }
     }
 }

@@ -18,9 +18,12 @@ public class MenuTests : GameTest
         Run("click Play", "key Escape");
         Assert.StartsWith("scene 0, cursor Confined", Run("click Quit", "show"));
 
-        Assert.StartsWith("scene 2, cursor Confined", Run("click Play", "key Escape", "key Escape", "wait 20", "show"));
+        string screen = Run("click Play", "axis Horizontal 1", "wait 1", "axis Horizontal 0", "show");
+        Assert.StartsWith("scene 1, cursor Locked, time scale 1", screen);
+        Assert.Contains("player at (8.00", screen);
+        Assert.StartsWith("scene 2, cursor Confined", Run("wait 30", "show"));
         Assert.StartsWith("scene 0", Run("click Menu", "show"));
-        Run("click Play", "wait 20");
+        Run("click Play", "wait 30");
         Assert.StartsWith("scene 1, cursor Locked", Run("click Retry", "show"));
     }
 
@@ -44,6 +47,9 @@ public class MenuTests : GameTest
         Assert.Equal(0.3f, One<Slider>("Brightness").value, 4);
         Assert.Equal(0.25f, One<Slider>("Volume").value, 4);
         Assert.Equal(0.7f, One<Image>("BrightnessPanel").color.a, 4);
+
+        Run("click Back", "click Play", "key Tab", "click Options", "slide Brightness 0.2");
+        Assert.Contains("image BrightnessPanel: alpha 0.8", Show());
     }
 
     [Fact]

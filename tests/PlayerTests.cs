@@ -165,7 +165,7 @@ public class PlayerTests : GameTest
         Assert.StartsWith("scene 1, cursor Locked, time scale 1", Run("key Escape", "wait 0.02", "show"));
         Assert.DoesNotContain("button Resume", Show());
 
-        Run("key Escape", "click Resume");
+        Run("key Escape", "click Resume", "wait 0.02");
         Assert.StartsWith("scene 1, cursor Locked, time scale 1", Show());
         Assert.DoesNotContain("button Resume", Show());
     }
