@@ -128,7 +128,6 @@ public static class Scenes
         GameObject explosion = Make("Explosion", prefabs.transform);
         explosion.AddComponent<DestroyInSeconds>().time = 1;
         GameObject sparkles = Make("Sparkles", prefabs.transform);
-        sparkles.AddComponent<DestroyInSeconds>().time = 2;
 
         GameObject player = Make("Player");
         player.tag = "Player";

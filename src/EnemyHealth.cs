@@ -103,11 +103,10 @@ public class EnemyHealth : MonoBehaviour
 
         yield return new WaitForSeconds(1);
 
-        // Destroying the enemy also stops this coroutine, because it runs on the enemy.
+        // Destroying the enemy also stops this coroutine, because it runs on the enemy, so the
+        // sparkles' removal a second later is handed to the engine first.
+        Destroy(sparkies, 1);
         Destroy(this.gameObject);
-
-        yield return new WaitForSeconds(1);
-        Destroy(sparkies);
     }
 
 }

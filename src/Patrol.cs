@@ -55,8 +55,9 @@ public class Patrol : FSMbase
         _agent.SetDestination(patrolPoints[currentPoint].position);
         while (true)
         {
-            // The agent counts as arrived once it is within shiftDistance of the point.
-            if (_agent.remainingDistance < shiftDistance)
+            // The agent counts as arrived once its path is ready and it is within shiftDistance of
+            // the point.
+            if (!_agent.pathPending && _agent.remainingDistance < shiftDistance)
             {
                 break;
             }

@@ -207,9 +207,9 @@ public class PlayerControl : MonoBehaviour {
 
 
         }
-        // Holding Fire1 fires repeatedly, one shot per Recoil wait, until Ammo reaches 0. In dual
-        // mode GunSide picks which gun fires, otherwise it is always the first gun.
-        if (Input.GetButton("Fire1") && !recoiling && Ammo != 0) {
+        // Holding Fire1 fires repeatedly while unpaused, one shot per Recoil wait, until Ammo reaches
+        // 0. In dual mode GunSide picks which gun fires, otherwise it is always the first gun.
+        if (Input.GetButton("Fire1") && !recoiling && Ammo != 0 && pause == false) {
             Ammo--;
             if (Duelmode == true && GunSide == true) {
             Shot(gunAnimator, bulletSpawnPoint, gunAudio, "Recoil");
@@ -281,8 +281,8 @@ public class PlayerControl : MonoBehaviour {
             Maxjump = baseMaxJump;
             
         }
-        // Charge starts every frame but only does anything when Ammo is 0 and no shot is cooling
-        // down.
+        // Charge starts every frame but only does anything when Ammo is 0, no shot is cooling
+        // down and no other Charge is showing the reload overlay.
         DamageMath();
         StartCoroutine(Charge());
         // Saved so the next frame can spot where mouse or movement input starts or stops.
@@ -325,7 +325,7 @@ public class PlayerControl : MonoBehaviour {
     /// mode or 30 otherwise.
     /// </summary>
     IEnumerator Charge() {
-        if (Ammo == 0 && recoiling == false) {
+        if (Ammo == 0 && recoiling == false && !ReloadOverlay.activeSelf) {
             ReloadOverlay.SetActive(true);
             yield return new WaitForSeconds(chargecool);
             ReloadOverlay.SetActive(false);
@@ -343,9 +343,11 @@ public class PlayerControl : MonoBehaviour {
     IEnumerator Regen() {
 
 
-        while (healthCurrent > maxHealth) {
-
-            healthCurrent = regen;
+        while (true) {
+            // Below maxHealth, adds regen every half second, up to maxHealth; health above it stays.
+            if (healthCurrent < maxHealth) {
+                healthCurrent = Mathf.Min(healthCurrent + regen, maxHealth);
+            }
             yield return new WaitForSeconds(.5f);
         }
     }
@@ -517,7 +519,7 @@ public class PlayerControl : MonoBehaviour {
 
             else {
                 // Instantiate hit particle effect
-                GameObject hitParticle = Instantiate(hitEffect, hit.point, Quaternion.Euler(hit.normal));
+                GameObject hitParticle = Instantiate(hitEffect, hit.point, Quaternion.LookRotation(hit.normal));
  
             }
 

@@ -23,7 +23,7 @@ public class RNJesus : MonoBehaviour {
             if (moving == true) {
                 timer += Time.deltaTime;
                 if (counter < 2.1f) {
-                    counter += timer;
+                    counter = Mathf.Min(counter + timer, 2.1f);
                 }
                 else {
                     counter = 2.1f;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -55,6 +56,20 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
+    public void PatrolOnTheOnlyPointItStandsOnEndsWhenThePlayerIsSpotted()
+    {
+        SpawnAt(1);
+        SpawnEnemies spawner = One<SpawnEnemies>("Spawner");
+        spawner.Enemy.GetComponent<Patrol>().patrolPoints = new List<Transform> { spawner.SpawnPoints[0] };
+        Run("wait 1");
+        EnemyHealth enemy = Enemies.Single();
+        Assert.Equal("Patrol", State(enemy));
+        One<Collider>("Wall").transform.position = new Vector3(50, 0, 0);
+        Run("wait 1");
+        Assert.Equal("Follow", State(enemy));
+    }
+
+    [Fact]
     public void OutOfSightGoesBackThroughFollowToPatrol()
     {
         SpawnAt(0);
@@ -75,6 +90,8 @@ public class EnemyTests : GameTest
         SpawnAt(0);
         Run("wait 1.5");
         RNJesus spread = Enemies.Single().GetComponent<RNJesus>();
+        // Without regeneration, the health lost is the shots' damage alone.
+        Player.regen = 0;
         Assert.Equal(0.1f, spread.CAC, 3);
         float health = Player.healthCurrent;
         Run("wait 3.5");

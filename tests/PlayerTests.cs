@@ -98,6 +98,9 @@ public class PlayerTests : GameTest
         Assert.Contains("image ReloadOverlay", Show());
         Run("wait 2");
         Assert.Equal(30, Player.Ammo);
+        ShootOnce();
+        Run("wait 2");
+        Assert.Equal(29, Player.Ammo);
     }
 
     [Fact]
@@ -179,6 +182,16 @@ public class PlayerTests : GameTest
         Assert.Contains("image DamageOverlay2", Show());
         Player.Health(40);
         Assert.DoesNotContain("DamageOverlay", Show());
+
+        // Regeneration adds 2 every half second up to maxHealth, and leaves health above it.
+        NoEnemies();
+        Run("wait 1");
+        Assert.Equal(74, Player.healthCurrent);
+        Run("wait 10");
+        Assert.Equal(100, Player.healthCurrent);
+        Player.Health(-5);
+        Run("wait 1");
+        Assert.Equal(105, Player.healthCurrent);
     }
 
     [Fact]

@@ -13,15 +13,20 @@ namespace UnityEngine.AI
 
         public float remainingDistance => destination.HasValue ? Vector3.Distance(transform.position, destination.Value) : 0;
 
+        // A new path is ready at the agent's next update.
+        public bool pathPending { get; private set; }
+
         public bool SetDestination(Vector3 target)
         {
             destination = target;
+            pathPending = true;
             return true;
         }
 
         // Each frame it goes straight toward its destination at its speed, facing where it goes.
         internal override void EngineUpdate()
         {
+            pathPending = false;
             if (isStopped || !destination.HasValue)
                 return;
             Vector3 way = destination.Value - transform.position;
