@@ -197,12 +197,9 @@ namespace XMLRules
 			}
 		}
 
-		/// <summary>
-		/// The cast to Altova.Node matches the parameter type of the base append helper.
-		/// </summary>
 		public void AddUnary(UnaryType newValue)
 		{
-			AppendDomElement("", "Unary", (Altova.Node)newValue);
+			AppendDomElement("", "Unary", newValue);
 		}
 
 		/// <summary>
@@ -211,12 +208,12 @@ namespace XMLRules
 		/// </summary>
 		public void InsertUnaryAt(UnaryType newValue, int index)
 		{
-			InsertDomElementAt("", "Unary", index, (Altova.Node)newValue);
+			InsertDomElementAt("", "Unary", index, newValue);
 		}
 
 		public void ReplaceUnaryAt(UnaryType newValue, int index)
 		{
-			ReplaceDomElementAt("", "Unary", index, (Altova.Node)newValue);
+			ReplaceDomElementAt("", "Unary", index, newValue);
 		}
 
 		/// <summary>
@@ -257,7 +254,7 @@ namespace XMLRules
 			/// </summary>
 			System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 			#endregion
 		}
@@ -405,17 +402,17 @@ namespace XMLRules
 
 		public void AddRelational(RelationalType newValue)
 		{
-			AppendDomElement("", "Relational", (Altova.Node)newValue);
+			AppendDomElement("", "Relational", newValue);
 		}
 
 		public void InsertRelationalAt(RelationalType newValue, int index)
 		{
-			InsertDomElementAt("", "Relational", index, (Altova.Node)newValue);
+			InsertDomElementAt("", "Relational", index, newValue);
 		}
 
 		public void ReplaceRelationalAt(RelationalType newValue, int index)
 		{
-			ReplaceDomElementAt("", "Relational", index, (Altova.Node)newValue);
+			ReplaceDomElementAt("", "Relational", index, newValue);
 		}
 
 		/// <summary>
@@ -447,7 +444,7 @@ namespace XMLRules
 			#region IEnumerable Members
 			System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 			#endregion
 		}
@@ -590,17 +587,17 @@ namespace XMLRules
 
 		public void AddLogical(LogicalType newValue)
 		{
-			AppendDomElement("", "Logical", (Altova.Node)newValue);
+			AppendDomElement("", "Logical", newValue);
 		}
 
 		public void InsertLogicalAt(LogicalType newValue, int index)
 		{
-			InsertDomElementAt("", "Logical", index, (Altova.Node)newValue);
+			InsertDomElementAt("", "Logical", index, newValue);
 		}
 
 		public void ReplaceLogicalAt(LogicalType newValue, int index)
 		{
-			ReplaceDomElementAt("", "Logical", index, (Altova.Node)newValue);
+			ReplaceDomElementAt("", "Logical", index, newValue);
 		}
 
 		/// <summary>
@@ -631,7 +628,7 @@ namespace XMLRules
 			#region IEnumerable Members
 			System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 			#endregion
 		}
@@ -776,17 +773,17 @@ namespace XMLRules
 
 		public void AddValue(Value newValue)
 		{
-			AppendDomElement("", "Value", (Altova.Node)newValue);
+			AppendDomElement("", "Value", newValue);
 		}
 
 		public void InsertValueAt(Value newValue, int index)
 		{
-			InsertDomElementAt("", "Value", index, (Altova.Node)newValue);
+			InsertDomElementAt("", "Value", index, newValue);
 		}
 
 		public void ReplaceValueAt(Value newValue, int index)
 		{
-			ReplaceDomElementAt("", "Value", index, (Altova.Node)newValue);
+			ReplaceDomElementAt("", "Value", index, newValue);
 		}
 
 		/// <summary>
@@ -817,7 +814,7 @@ namespace XMLRules
 			#region IEnumerable Members
 			System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 			#endregion
 		}

@@ -371,7 +371,7 @@ namespace XMLRules
 
 			System.Collections.IEnumerator IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 
 		}
@@ -443,7 +443,7 @@ namespace XMLRules
 
 			System.Collections.IEnumerator IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 
 		}
@@ -515,7 +515,7 @@ namespace XMLRules
 
 			System.Collections.IEnumerator IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 
 		}

@@ -369,7 +369,7 @@ namespace XMLRules
 
 			System.Collections.IEnumerator IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 
 		}
@@ -441,7 +441,7 @@ namespace XMLRules
 
 			System.Collections.IEnumerator IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 
 		}
@@ -513,7 +513,7 @@ namespace XMLRules
 
 			System.Collections.IEnumerator IEnumerable.GetEnumerator()
 			{
-				return (System.Collections.IEnumerator)GetEnumerator();
+				return GetEnumerator();
 			}
 
 		}

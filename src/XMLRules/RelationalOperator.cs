@@ -825,7 +825,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new EqualsEnumerator GetEnumerator()
+			public EqualsEnumerator GetEnumerator()
 			{
 				return new EqualsEnumerator(parent);
 			}
@@ -880,7 +880,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new NotEqualsEnumerator GetEnumerator()
+			public NotEqualsEnumerator GetEnumerator()
 			{
 				return new NotEqualsEnumerator(parent);
 			}
@@ -935,7 +935,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new PartOfEnumerator GetEnumerator()
+			public PartOfEnumerator GetEnumerator()
 			{
 				return new PartOfEnumerator(parent);
 			}
@@ -990,7 +990,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new NotPartOfEnumerator GetEnumerator()
+			public NotPartOfEnumerator GetEnumerator()
 			{
 				return new NotPartOfEnumerator(parent);
 			}
@@ -1045,7 +1045,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new LessThanEnumerator GetEnumerator()
+			public LessThanEnumerator GetEnumerator()
 			{
 				return new LessThanEnumerator(parent);
 			}
@@ -1100,7 +1100,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new LessThanOrEqualsEnumerator GetEnumerator()
+			public LessThanOrEqualsEnumerator GetEnumerator()
 			{
 				return new LessThanOrEqualsEnumerator(parent);
 			}
@@ -1155,7 +1155,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new GreaterThanEnumerator GetEnumerator()
+			public GreaterThanEnumerator GetEnumerator()
 			{
 				return new GreaterThanEnumerator(parent);
 			}
@@ -1210,7 +1210,7 @@ namespace XMLRules
 					parent = value;
 				}
 			}
-			public new GreaterThanOrEqualsEnumerator GetEnumerator()
+			public GreaterThanOrEqualsEnumerator GetEnumerator()
 			{
 				return new GreaterThanOrEqualsEnumerator(parent);
 			}
