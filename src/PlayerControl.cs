@@ -519,7 +519,7 @@ public class PlayerControl : MonoBehaviour {
 
             else {
                 // Instantiate hit particle effect
-                GameObject hitParticle = Instantiate(hitEffect, hit.point, Quaternion.LookRotation(hit.normal));
+                Instantiate(hitEffect, hit.point, Quaternion.LookRotation(hit.normal));
  
             }
 
