@@ -8,9 +8,9 @@ using UnityEngine.SceneManagement;
 public class ChageScene : MonoBehaviour {
 
 
-	public void LoadScene(int bulidIndex) {
-        SceneManager.LoadScene(bulidIndex);
-        if (bulidIndex == 0 || bulidIndex == 2) {
+	public void LoadScene(int buildIndex) {
+        SceneManager.LoadScene(buildIndex);
+        if (buildIndex == 0 || buildIndex == 2) {
             Cursor.lockState = CursorLockMode.Confined;
         } else {
             Cursor.lockState = CursorLockMode.Locked;

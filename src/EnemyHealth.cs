@@ -19,7 +19,7 @@ public class EnemyHealth : MonoBehaviour
 
     public float CurrentH;
     public float MaxH;
-    private bool visable;
+    private bool visible;
     private Coroutine vis;
     private bool stopper;
 
@@ -42,7 +42,7 @@ public class EnemyHealth : MonoBehaviour
         
     }
 
-    IEnumerator Visiable()
+    IEnumerator Visible()
     {
         Canvas.SetActive(true);
 
@@ -50,7 +50,7 @@ public class EnemyHealth : MonoBehaviour
 
         Canvas.SetActive(false);
 
-        visable = false;
+        visible = false;
     }
 
     public void HealthPush(float Dam, out bool killed)
@@ -76,16 +76,16 @@ public class EnemyHealth : MonoBehaviour
 
             // If the bar is already showing, the running timer is replaced, so it hides two
             // seconds after the last hit.
-            if (!visable)
+            if (!visible)
             {
-                visable = true;
-                vis = StartCoroutine(Visiable());
+                visible = true;
+                vis = StartCoroutine(Visible());
             }
 
             else
             {
                 StopCoroutine(vis);
-                vis = StartCoroutine(Visiable());
+                vis = StartCoroutine(Visible());
             }
         }
 

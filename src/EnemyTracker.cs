@@ -52,7 +52,7 @@ public class EnemyTracker : MonoBehaviour
         // picked up until the next enable.
         target = playerRef.Value.transform;
 
-        checkRoutine = StartCoroutine(PlayerVisiableCheck());
+        checkRoutine = StartCoroutine(PlayerVisibleCheck());
         MovingR = StartCoroutine(TargetMoving());
         // SpeedToAc runs on this component, so it stops when this component is disabled.
         CurrentAC = StartCoroutine(jesus.SpeedToAc());
@@ -136,7 +136,7 @@ public class EnemyTracker : MonoBehaviour
         }
     }
 
-    private IEnumerator PlayerVisiableCheck()
+    private IEnumerator PlayerVisibleCheck()
     {
         while (true)
         {
